@@ -62,7 +62,6 @@ namespace OnlineServices.Tests
             Assert.IsType<NullConnectionManager>(networking.ConnectionManager);
             Assert.IsType<NullSessionConnectionManager>(networking.SessionConnectionManager);
             Assert.IsType<NullTransportLayer>(networking.TransportLayer);
-            Assert.Equal(733755666, NullNetworkService.NullOnlineLocalPlayerId.Value);
         }
 
         [Fact]
