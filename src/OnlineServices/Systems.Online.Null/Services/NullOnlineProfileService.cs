@@ -7,7 +7,7 @@ namespace Systems.Online.Null.Services
     // Service implementation for Null Services
     public class NullOnlineProfileService : IProfileService
     {
-        private const string mPlayerId = "Null_Player";
+        private const string kPlayerId = "Null_Player";
 
         public event OnPlayerProfileChanged OnPlayerProfileChanged;
 
@@ -22,7 +22,7 @@ namespace Systems.Online.Null.Services
         {
             if (!mCallbackJustRegistered && OnPlayerProfileChanged != null)
             {
-                OnPlayerProfileChanged(mPlayerId, new NullOnlinePlayerProfile());
+                OnPlayerProfileChanged(kPlayerId, new NullOnlinePlayerProfile());
                 mCallbackJustRegistered = true;
             }
         }
