@@ -42,7 +42,7 @@ namespace Systems.Online.Null.Services
         }
 
 
-        // INewtworkService
+        // INetworkService
 
         public string Name => ("Null Network Service");
 
