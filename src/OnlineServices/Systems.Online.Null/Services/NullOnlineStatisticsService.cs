@@ -96,8 +96,7 @@ namespace Systems.Online.Null.Services
         {
             if (!mCallbackJustRegistered && OnPlayerStatisticsUpdated != null)
             {
-                IEnumerable<IStatistic> retrievedStats = new List<IStatistic>();
-                OnPlayerStatisticsUpdated(retrievedStats);
+                OnPlayerStatisticsUpdated(new List<IStatistic>());
                 mCallbackJustRegistered = true;
             }
 
